@@ -37,13 +37,14 @@ public class RopeJarAnimScript : MonoBehaviour
 
 	void onComp3()
 	{
-		// Each leg's OnComplete names the other leg, so the object keeps moving back and forth
-		// until the tween is stopped.
-		iTween.MoveTo(gameObject, iTween.Hash( moveaxis, movefrom, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp4"));
+		// Start ends at movefrom, so this leg goes to moveto and onComp4 goes back to movefrom. Each
+		// leg's OnComplete names the other leg, so the object keeps moving back and forth until the
+		// tween is stopped.
+		iTween.MoveTo(gameObject, iTween.Hash( moveaxis, moveto, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp4"));
 	}
 	
 	void onComp4()
 	{
-		iTween.MoveTo(gameObject, iTween.Hash( moveaxis, moveto, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp3"));
+		iTween.MoveTo(gameObject, iTween.Hash( moveaxis, movefrom, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp3"));
 	}
 }

@@ -245,4 +245,33 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 		iTween.MoveTo(Level_16.gameObject,iTween.Hash("y",Pos16_Level.y,"time",0.9f,"delay",0,"easetype","spring"));
 		iTween.MoveTo(Level_17.gameObject,iTween.Hash("y",Pos17_Level.y,"time",0.9f,"delay",0,"easetype","spring"));
 	}
+
+	void LevelSelMove(){
+		// One slot a swipe: moving right brings the tile on the right to the front, moving left the
+		// tile on the left, and 17 wraps round to 1.
+		if(IsSelLevelMoveRight){
+			currentIndex = currentIndex % 17 + 1;
+		}
+		else if(IsSelLevelMoveLeft){
+			currentIndex = (currentIndex + 15) % 17 + 1;
+		}
+		else{
+			return;
+		}
+		IsSelLevelMoveRight = false;
+		IsSelLevelMoveLeft = false;
+		sw = false;
+		GUITexture[] levels = {Level_1,Level_2,Level_3,Level_4,Level_5,Level_6,Level_7,Level_8,Level_9,Level_10,Level_11,Level_12,Level_13,Level_14,Level_15,Level_16,Level_17};
+		Vector3[] pos = {Pos1_Level,Pos2_Level,Pos3_Level,Pos4_Level,Pos5_Level,Pos6_Level,Pos7_Level,Pos8_Level,Pos9_Level,Pos10_Level,Pos11_Level,Pos12_Level,Pos13_Level,Pos14_Level,Pos15_Level,Pos16_Level,Pos17_Level};
+		Vector3[] scale = {Scale1_Level,Scale2_Level,Scale3_Level,Scale4_Level,Scale5_Level,Scale6_Level,Scale7_Level,Scale8_Level,Scale9_Level,Scale10_Level,Scale11_Level,Scale12_Level,Scale13_Level,Scale14_Level,Scale15_Level,Scale16_Level,Scale17_Level};
+		// The alpha each slot has at Start: full at the front, fading toward the back.
+		float[] alpha = {1,0.40f,0.30f,0.20f,0.10f,0.10f,0.10f,0.20f,0.30f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f};
+		for(int k = 1; k <= 17; k++){
+			// Slot of tile k, counted from 0 at the front.
+			int s = (k - currentIndex + 17) % 17;
+			iTween.MoveTo(levels[k-1].gameObject,iTween.Hash("x",pos[s].x,"y",pos[s].y,"z",pos[s].z,"time",0.5f));
+			iTween.ScaleTo(levels[k-1].gameObject,iTween.Hash("x",scale[s].x,"y",scale[s].y,"z",scale[s].z,"time",0.5f));
+			iTween.FadeTo(levels[k-1].gameObject,iTween.Hash("alpha",alpha[s],"time",0.5f));
+		}
+	}
 }
