@@ -247,8 +247,8 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 	}
 
 	void LevelSelMove(){
-		// One slot a swipe: moving right brings the tile on the right to the front, moving left the
-		// tile on the left, and 17 wraps round to 1.
+		// One slot a swipe: a drag to the left (IsSelLevelMoveRight) brings the tile on the right to
+		// the front, a drag to the right the tile on the left; 17 and 1 wrap round to each other.
 		if(IsSelLevelMoveRight){
 			currentIndex = currentIndex % 17 + 1;
 		}

@@ -91,7 +91,7 @@ namespace UnityEngine
 			touching = Physics.Step (touching);
 			Send (scripts, "Update");
 			foreach (Timer timer in timers.ToArray ()) {
-				if (now >= timer.due - 1e-4f && !timer.script.destroyed) {
+				if (now >= timer.due - 1e-4f) {
 					Fire (timer);
 				}
 			}
@@ -205,7 +205,7 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None, Space, LeftArrow, RightArrow, A, D, LeftControl
+		Space, LeftArrow, RightArrow, A, D, LeftControl
 	}
 
 	// Unity's default input settings: the "Jump" button is Space, the "Horizontal" axis the arrow keys and A/D.
