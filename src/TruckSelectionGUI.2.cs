@@ -264,7 +264,8 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 		GUITexture[] levels = {Level_1,Level_2,Level_3,Level_4,Level_5,Level_6,Level_7,Level_8,Level_9,Level_10,Level_11,Level_12,Level_13,Level_14,Level_15,Level_16,Level_17};
 		Vector3[] pos = {Pos1_Level,Pos2_Level,Pos3_Level,Pos4_Level,Pos5_Level,Pos6_Level,Pos7_Level,Pos8_Level,Pos9_Level,Pos10_Level,Pos11_Level,Pos12_Level,Pos13_Level,Pos14_Level,Pos15_Level,Pos16_Level,Pos17_Level};
 		Vector3[] scale = {Scale1_Level,Scale2_Level,Scale3_Level,Scale4_Level,Scale5_Level,Scale6_Level,Scale7_Level,Scale8_Level,Scale9_Level,Scale10_Level,Scale11_Level,Scale12_Level,Scale13_Level,Scale14_Level,Scale15_Level,Scale16_Level,Scale17_Level};
-		// The alpha each slot has at Start: full at the front, fading toward the back.
+		// The alpha Start gives the tile that starts in each slot, and full alpha at the front as
+		// LevelMove gives Level_1.
 		float[] alpha = {1,0.40f,0.30f,0.20f,0.10f,0.10f,0.10f,0.20f,0.30f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f,0.40f};
 		for(int k = 1; k <= 17; k++){
 			// Slot of tile k, counted from 0 at the front.
