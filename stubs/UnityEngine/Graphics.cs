@@ -54,7 +54,7 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		public static Matrix4x4 matrix = Matrix4x4.identity;
+		public static Matrix4x4 matrix;
 
 		// True in the frame the pointer is released inside position (GUI rects have a top-left origin).
 		public static bool Button (Rect position, string text, GUIStyle style) {
@@ -68,12 +68,6 @@ namespace UnityEngine
 	public static class GUIUtility
 	{
 		public static void RotateAroundPivot (float angle, Vector2 pivotPoint) {
-			float radians = angle * (float) System.Math.PI / 180, cos = (float) System.Math.Cos (radians), sin = (float) System.Math.Sin (radians);
-			Matrix4x4 turn = new Matrix4x4 {
-				m00 = cos, m01 = -sin, m03 = pivotPoint.x - cos * pivotPoint.x + sin * pivotPoint.y,
-				m10 = sin, m11 = cos, m13 = pivotPoint.y - sin * pivotPoint.x - cos * pivotPoint.y
-			};
-			GUI.matrix = turn * GUI.matrix;
 		}
 	}
 

@@ -163,23 +163,9 @@ namespace UnityEngine
 		}
 	}
 
-	// The 2D part of a GUI matrix: rotation and translation in the screen plane.
+	// Nothing is drawn, so a GUI matrix holds no values: the scripts only save and restore it.
 	public struct Matrix4x4
 	{
-		public float m00, m01, m03, m10, m11, m13;
-
-		public static Matrix4x4 identity {
-			get { return new Matrix4x4 { m00 = 1, m11 = 1 }; }
-		}
-
-		public static Matrix4x4 operator * (Matrix4x4 a, Matrix4x4 b) {
-			return new Matrix4x4 {
-				m00 = a.m00 * b.m00 + a.m01 * b.m10, m01 = a.m00 * b.m01 + a.m01 * b.m11,
-				m03 = a.m00 * b.m03 + a.m01 * b.m13 + a.m03,
-				m10 = a.m10 * b.m00 + a.m11 * b.m10, m11 = a.m10 * b.m01 + a.m11 * b.m11,
-				m13 = a.m10 * b.m03 + a.m11 * b.m13 + a.m13
-			};
-		}
 	}
 
 	public static class Random
