@@ -34,6 +34,7 @@ public class Loading : MonoBehaviour {
 		loadingtext = GameObject.Find("loadText").GetComponent<GUIText>();
 		
 		loadingtext.pixelOffset = new Vector2(Screen.width/2.2f,Screen.width/10);
+		wheelPosition = new Rect(Screen.width/2 - Screen.width/20,Screen.height/2 - Screen.width/20,Screen.width/10,Screen.width/10);
 	}
 	
 	// Update is called once per frame

@@ -43,6 +43,7 @@ public class wpobstacle : MonoBehaviour
             //Disable or loop script
             if (targetwaypoint >= waypoints.Length)
             {
+                print("destination");
                 // Reset first so the move below never indexes past the end. A non-looping path
                 // still steps one frame toward waypoint 0 before Update stops.
                 targetwaypoint = 0;
@@ -54,11 +55,6 @@ public class wpobstacle : MonoBehaviour
         }
 
         _transform.position = Vector3.MoveTowards(_transform.position, waypoints[targetwaypoint].position, Time.deltaTime * speed);
-
-        if (_transform.position == waypoints[waypoints.Length - 1].position)
-        {
-            print("destination");
-        }
     }
 
     //Debug

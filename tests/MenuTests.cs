@@ -107,6 +107,9 @@ public class MenuTests : SceneTest
 		}
 		Assert.Equal ("Loading", Find ("LevelName").GetComponent<TextMesh> ().text);
 		Assert.Equal (new Vector2 (1280 / 2.2f, 128), Find ("loadText").GetComponent<GUIText> ().pixelOffset);
+		Rect wheel = (Rect) typeof (Loading).GetField ("wheelPosition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (Find ("Loading").GetComponent<Loading> ());
+		Assert.Equal (new Vector2 (640, 360), wheel.center);
+		Assert.Equal (128, wheel.width);
 	}
 
 	[Fact]
