@@ -154,7 +154,7 @@ public class Levels : MonoBehaviour {
 		
 		
 		
-		guiControl.buttoncalculations(Stitle.gameObject.GetComponent<GUITexture>().pixelInset.width,Stitle.gameObject.GetComponent<GUITexture>().pixelInset.height,1280,480);
+		guiControl.buttoncalculations(Stitle.pixelInset.width,Stitle.pixelInset.height,1280,480);
 		
 		
 		
@@ -167,7 +167,7 @@ public class Levels : MonoBehaviour {
 		
 		
 		
-		guiControl.buttoncalculations(Homebtn.gameObject.GetComponent<GUITexture>().pixelInset.width,Homebtn.gameObject.GetComponent<GUITexture>().pixelInset.height,1280,480);
+		guiControl.buttoncalculations(Homebtn.pixelInset.width,Homebtn.pixelInset.height,1280,480);
 		
 		
 		
@@ -177,7 +177,7 @@ public class Levels : MonoBehaviour {
 		
 		
 		
-		guiControl.buttoncalculations(shadow1.gameObject.GetComponent<GUITexture>().pixelInset.width,shadow1.gameObject.GetComponent<GUITexture>().pixelInset.height,1280,480);
+		guiControl.buttoncalculations(shadow1.pixelInset.width,shadow1.pixelInset.height,1280,480);
 		
 		
 		
@@ -187,7 +187,7 @@ public class Levels : MonoBehaviour {
 		
 		
 		
-		guiControl.buttoncalculations(moregamebtn.gameObject.GetComponent<GUITexture>().pixelInset.width,moregamebtn.gameObject.GetComponent<GUITexture>().pixelInset.height,1280,480);
+		guiControl.buttoncalculations(moregamebtn.pixelInset.width,moregamebtn.pixelInset.height,1280,480);
 		
 		
 		

@@ -246,7 +246,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
 		// and stores the results in ydashval and zval. Both the new width and height are divided
 		// out of Screen.width, so the tile keeps its proportions on any screen height. Call it
 		// again before each pixelInset, because every call overwrites the shared fields.
-		buttoncalculations((LevelSelectionObj.gameObject.GetComponent<GUITexture>().pixelInset.width), ((LevelSelectionObj.gameObject.GetComponent<GUITexture>()).pixelInset.height),1280,480);
+		buttoncalculations(LevelSelectionObj.pixelInset.width, LevelSelectionObj.pixelInset.height,1280,480);
 		LevelSelectionObj.pixelInset = new Rect(0, 0, Screen.width  / ydashval  , Screen.width  / zval ); //LevelSeletion GUI
 		
 
@@ -254,22 +254,22 @@ public partial class TruckSelectionGUI : MonoBehaviour
         moregamebtn = GameObject.Find("MGames").GetComponent<GUITexture>();
         // This uses guiControl's own buttoncalculations and its ydashval and zval, not the fields
         // of this class. Keep each call paired with the guiControl fields it fills.
-        guiControl.buttoncalculations(moregamebtn.gameObject.GetComponent<GUITexture>().pixelInset.width, ((moregamebtn.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        guiControl.buttoncalculations(moregamebtn.pixelInset.width, moregamebtn.pixelInset.height, 1280, 480);
         moregamebtn.pixelInset = new Rect(0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 
 
 
         Homebtn = GameObject.Find("Home").GetComponent<GUITexture>();
-        guiControl.buttoncalculations(Homebtn.gameObject.GetComponent<GUITexture>().pixelInset.width, ((Homebtn.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        guiControl.buttoncalculations(Homebtn.pixelInset.width, Homebtn.pixelInset.height, 1280, 480);
         Homebtn.pixelInset = new Rect(0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 
 
         Stitle = GameObject.Find("select level").GetComponent<GUITexture>();
-        guiControl.buttoncalculations(Stitle.gameObject.GetComponent<GUITexture>().pixelInset.width, ((Stitle.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        guiControl.buttoncalculations(Stitle.pixelInset.width, Stitle.pixelInset.height, 1280, 480);
         Stitle.pixelInset = new Rect(0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 
         bonuslvlsbtn = GameObject.Find("bonuslvlsbtn").GetComponent<GUITexture>();
-        guiControl.buttoncalculations(bonuslvlsbtn.gameObject.GetComponent<GUITexture>().pixelInset.width, ((bonuslvlsbtn.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        guiControl.buttoncalculations(bonuslvlsbtn.pixelInset.width, bonuslvlsbtn.pixelInset.height, 1280, 480);
         bonuslvlsbtn.pixelInset = new Rect(0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 
         // Buttons slide in after a 1.1 s delay and the title after 0.9 s, so the title arrives
@@ -287,11 +287,11 @@ public partial class TruckSelectionGUI : MonoBehaviour
 
         // Level_1 is the front tile, so it keeps full alpha and gets no FadeTo.
         Level_1 = GameObject.Find("Level_1").GetComponent<GUITexture>();
-        buttoncalculations((Level_1.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_1.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_1.pixelInset.width, Level_1.pixelInset.height, 1280, 480);
         Level_1.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);  //First level
         
         Level_2 = GameObject.Find("Level_2").GetComponent<GUITexture>();
-        buttoncalculations((Level_2.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_2.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_2.pixelInset.width, Level_2.pixelInset.height, 1280, 480);
         Level_2.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);  //Second level
         // A time and delay of 0 apply the alpha at once, so the ease type has no visible effect.
         // Near tiles fade in steps: tile 2 gets 0.4, tile 3 0.3, tile 4 0.2 and tile 5 0.1. Tiles
@@ -300,77 +300,77 @@ public partial class TruckSelectionGUI : MonoBehaviour
         iTween.FadeTo(Level_2.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_3 = GameObject.Find("Level_3").GetComponent<GUITexture>();
-        buttoncalculations((Level_3.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_3.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_3.pixelInset.width, Level_3.pixelInset.height, 1280, 480);
         Level_3.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);  //Third level
         iTween.FadeTo(Level_3.gameObject, iTween.Hash("alpha", 0.30f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_4 = GameObject.Find("Level_4").GetComponent<GUITexture>();
-        buttoncalculations((Level_4.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_4.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_4.pixelInset.width, Level_4.pixelInset.height, 1280, 480);
         Level_4.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);  //Fouth level
         iTween.FadeTo(Level_4.gameObject, iTween.Hash("alpha", 0.20f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_5 = GameObject.Find("Level_5").GetComponent<GUITexture>();
-        buttoncalculations((Level_5.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_5.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_5.pixelInset.width, Level_5.pixelInset.height, 1280, 480);
         Level_5.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);  //Fifth level
         iTween.FadeTo(Level_5.gameObject, iTween.Hash("alpha", 0.10f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_6 = GameObject.Find("Level_6").GetComponent<GUITexture>();
-        buttoncalculations((Level_6.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_6.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_6.pixelInset.width, Level_6.pixelInset.height, 1280, 480);
         Level_6.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //6th level
         iTween.FadeTo(Level_6.gameObject, iTween.Hash("alpha", 0.10f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_7 = GameObject.Find("Level_7").GetComponent<GUITexture>();
-        buttoncalculations((Level_7.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_7.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_7.pixelInset.width, Level_7.pixelInset.height, 1280, 480);
         Level_7.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //7th level
         iTween.FadeTo(Level_7.gameObject, iTween.Hash("alpha", 0.10f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_8 = GameObject.Find("Level_8").GetComponent<GUITexture>();
-        buttoncalculations((Level_8.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_8.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_8.pixelInset.width, Level_8.pixelInset.height, 1280, 480);
         Level_8.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //8th level
         iTween.FadeTo(Level_8.gameObject, iTween.Hash("alpha", 0.20f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_9 = GameObject.Find("Level_9").GetComponent<GUITexture>();
-        buttoncalculations((Level_9.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_9.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_9.pixelInset.width, Level_9.pixelInset.height, 1280, 480);
         Level_9.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //9th level
         iTween.FadeTo(Level_9.gameObject, iTween.Hash("alpha", 0.30f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_10 = GameObject.Find("Level_10").GetComponent<GUITexture>();
-        buttoncalculations((Level_10.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_10.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_10.pixelInset.width, Level_10.pixelInset.height, 1280, 480);
         Level_10.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //10th level
         iTween.FadeTo(Level_10.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_11 = GameObject.Find("Level_11").GetComponent<GUITexture>();
-        buttoncalculations((Level_11.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_11.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_11.pixelInset.width, Level_11.pixelInset.height, 1280, 480);
         Level_11.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //11th level
         iTween.FadeTo(Level_11.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_12 = GameObject.Find("Level_12").GetComponent<GUITexture>();
-        buttoncalculations((Level_12.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_12.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_12.pixelInset.width, Level_12.pixelInset.height, 1280, 480);
         Level_12.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //12th level
         iTween.FadeTo(Level_12.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_13 = GameObject.Find("Level_13").GetComponent<GUITexture>();
-        buttoncalculations((Level_13.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_13.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_13.pixelInset.width, Level_13.pixelInset.height, 1280, 480);
         Level_13.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //13th level
         iTween.FadeTo(Level_13.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_14 = GameObject.Find("Level_14").GetComponent<GUITexture>();
-        buttoncalculations((Level_14.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_14.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_14.pixelInset.width, Level_14.pixelInset.height, 1280, 480);
         Level_14.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //14th level
         iTween.FadeTo(Level_14.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_15 = GameObject.Find("Level_15").GetComponent<GUITexture>();
-        buttoncalculations((Level_15.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_15.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_15.pixelInset.width, Level_15.pixelInset.height, 1280, 480);
         Level_15.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //15th level
         iTween.FadeTo(Level_15.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_16 = GameObject.Find("Level_16").GetComponent<GUITexture>();
-        buttoncalculations((Level_16.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_16.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_16.pixelInset.width, Level_16.pixelInset.height, 1280, 480);
         Level_16.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //16th level
         iTween.FadeTo(Level_16.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
         
         Level_17 = GameObject.Find("Level_17").GetComponent<GUITexture>();
-        buttoncalculations((Level_17.gameObject.GetComponent<GUITexture>().pixelInset.width), ((Level_17.gameObject.GetComponent<GUITexture>()).pixelInset.height), 1280, 480);
+        buttoncalculations(Level_17.pixelInset.width, Level_17.pixelInset.height, 1280, 480);
         Level_17.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval); //17th level
         iTween.FadeTo(Level_17.gameObject, iTween.Hash("alpha", 0.40f, "time", 0, "delay", 0, "easetype", "easeOutQuint"));
 
@@ -424,7 +424,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
 		// frame. MovementControl therefore gets the pointer position for the whole drag.
 		if (Input.GetMouseButton (0)) 
 		{
-			MovementControl ((Vector2)Input.mousePosition);
+			MovementControl (Input.mousePosition);
 		}
 		
 		if (Is1) {
