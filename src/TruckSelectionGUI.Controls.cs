@@ -19,15 +19,15 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 		//---Check activity over the level selection object---//
 		if (LevelSelectionObj.GetScreenRect().Contains(position)) {
 			//--Check activty over level 1--//
-			if(Level_1.transform.position.x == 0.392f){
+			if(Level_1.transform.position.x == Pos1_Level.x){
 				// Level 1 needs no unlock check. A level is taken only when its x is exactly
-				// 0.392, the spot where it sits once centred.
+				// Pos1_Level.x, the spot where it sits once centred.
 				print("Level 1 Selected");
 				Levelcom.Levelinc = 1;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 2--//
-			if(Level_2.transform.position.x == 0.392f && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2){
+			if(Level_2.transform.position.x == Pos1_Level.x && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2){
 				// PlayerPrefs.GetInt gives 0 for a missing key, so before LevelsUnlocked is saved
 				// only level 1 can start.
 				print("Level 2 Selected");
@@ -35,77 +35,77 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 3--//
-			if(Level_3.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3){
+			if(Level_3.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3){
 				Levelcom.Levelinc = 3;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 4--//
-			if(Level_4.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4){
+			if(Level_4.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4){
 				Levelcom.Levelinc = 4;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 5--//
-			if(Level_5.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 5){
+			if(Level_5.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 5){
 				Levelcom.Levelinc = 5;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 6--//
-			if(Level_6.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6){
+			if(Level_6.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6){
 				Levelcom.Levelinc = 6;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 7--//
-			if(Level_7.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7){
+			if(Level_7.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7){
 				Levelcom.Levelinc = 7;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 8--//
-			if(Level_8.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8){
+			if(Level_8.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8){
 				Levelcom.Levelinc = 8;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 9--//
-			if(Level_9.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9){
+			if(Level_9.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9){
 				Levelcom.Levelinc = 9;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 10--//
-			if(Level_10.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 10){
+			if(Level_10.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 10){
 				Levelcom.Levelinc = 10;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 11--//
-			if(Level_11.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 11){
+			if(Level_11.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 11){
 				Levelcom.Levelinc = 11;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 12--//
-			if(Level_12.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 12){
+			if(Level_12.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 12){
 				Levelcom.Levelinc = 12;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 13--//
-			if(Level_13.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 13){
+			if(Level_13.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 13){
 				Levelcom.Levelinc = 13;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 14--//
-			if(Level_14.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 14){
+			if(Level_14.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 14){
 				Levelcom.Levelinc = 14;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 15--//
-			if(Level_15.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 15){
+			if(Level_15.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 15){
 				Levelcom.Levelinc = 15;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 16--//
-			if(Level_16.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 16){
+			if(Level_16.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 16){
 				Levelcom.Levelinc = 16;
 				Application.LoadLevel("Loading");
 			}
 			//--Check activty over level 17--//
-			if(Level_17.transform.position.x == 0.392f  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 17){
+			if(Level_17.transform.position.x == Pos1_Level.x  && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 17){
 				Levelcom.Levelinc = 17;
 				Application.LoadLevel("Loading");
 			}

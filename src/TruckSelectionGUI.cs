@@ -444,25 +444,24 @@ public partial class TruckSelectionGUI : MonoBehaviour
 		LevelSelMove();
 		
 		if (IsLevelSelection) {
-			// 0.392 equals Pos1_Level.x, the front slot. Swipes are allowed again as soon as any
-			// tile's x equals that value exactly. Keep this constant in step with Pos1_Level.
-			if(Level_1.transform.position.x == 0.392f ||
-			   Level_2.transform.position.x == 0.392f ||
-			   Level_3.transform.position.x == 0.392f ||
-			   Level_4.transform.position.x == 0.392f ||
-			   Level_5.transform.position.x == 0.392f ||
-			   Level_6.transform.position.x == 0.392f ||
-			   Level_7.transform.position.x == 0.392f ||
-			   Level_8.transform.position.x == 0.392f ||
-			   Level_9.transform.position.x == 0.392f ||
-			   Level_10.transform.position.x == 0.392f ||
-			   Level_11.transform.position.x == 0.392f ||
-			   Level_12.transform.position.x == 0.392f ||
-			   Level_13.transform.position.x == 0.392f ||
-			   Level_14.transform.position.x == 0.392f ||
-			   Level_15.transform.position.x == 0.392f ||
-			   Level_16.transform.position.x == 0.392f ||
-			   Level_17.transform.position.x == 0.392f)
+			// Swipes are allowed again as soon as any tile's x equals the front slot's x exactly.
+			if(Level_1.transform.position.x == Pos1_Level.x ||
+			   Level_2.transform.position.x == Pos1_Level.x ||
+			   Level_3.transform.position.x == Pos1_Level.x ||
+			   Level_4.transform.position.x == Pos1_Level.x ||
+			   Level_5.transform.position.x == Pos1_Level.x ||
+			   Level_6.transform.position.x == Pos1_Level.x ||
+			   Level_7.transform.position.x == Pos1_Level.x ||
+			   Level_8.transform.position.x == Pos1_Level.x ||
+			   Level_9.transform.position.x == Pos1_Level.x ||
+			   Level_10.transform.position.x == Pos1_Level.x ||
+			   Level_11.transform.position.x == Pos1_Level.x ||
+			   Level_12.transform.position.x == Pos1_Level.x ||
+			   Level_13.transform.position.x == Pos1_Level.x ||
+			   Level_14.transform.position.x == Pos1_Level.x ||
+			   Level_15.transform.position.x == Pos1_Level.x ||
+			   Level_16.transform.position.x == Pos1_Level.x ||
+			   Level_17.transform.position.x == Pos1_Level.x)
             {
              
                 sw = true;
