@@ -157,11 +157,11 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 			// The anchor is taken only on the first held frame and stays until release resets
 			// count.
 			if (count == 0) {
-				PrevoiusPressPos = firstPressPos;
+				PreviousPressPos = firstPressPos;
 				count = 1;	
 			}
 			//---To move the truck and level selection right side---//	
-			if(firstPressPos.x <= PrevoiusPressPos.x - 10f)
+			if(firstPressPos.x <= PreviousPressPos.x - 10f)
 			{
 				Debug.Log("++");
 				Is1 = true;
@@ -182,7 +182,7 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 				}
 			}
 			//---To move the truck and level selection left side---//	
-			if(firstPressPos.x >= PrevoiusPressPos.x + 10f)
+			if(firstPressPos.x >= PreviousPressPos.x + 10f)
 			{
 				Debug.Log("--");
 				Is2 = true;

@@ -169,7 +169,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
 	private Vector2 secondPressPos;
 	private Vector2 currentSwipe;
 	
-	private Vector2 PrevoiusPressPos;
+	private Vector2 PreviousPressPos;
 	
 	private bool start;
 
